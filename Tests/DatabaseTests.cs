@@ -25,7 +25,7 @@ namespace Tests
         public void Dispose()
         {
             Exec("delete from tblNCC where MsNCC = $1", "T1");
-            Exec("delete from tblSanPham where MsNCC in ($1, $2)", "T1", "T2");
+            Exec("delete from tblSanPham where MsNCC in ($1, $2, $3)", "T1", "T2", "T3");
         }
 
         private static long Exec(string sql, params object[] values)
@@ -72,6 +72,15 @@ namespace Tests
             Assert.Empty(bo.SanPhamAll("T9"));
             Assert.Empty(bo.SanPhamAll(null));
             Assert.Equal("TSP3", bo.SanPhamAll("T2").Single().MaSP);
+        }
+
+        [Fact]
+        public void SanPhamAll_LeavesTheFileFreeForWriters_EvenWhenARowFails()
+        {
+            Exec("insert into tblSanPham values ($1, $2, $3, null, $4)", "TSP4", "Ke", "Ke sach", "T3");
+
+            Assert.Throws<InvalidCastException>(() => new tblSanPhamBO().SanPhamAll("T3"));
+            Exec("update tblSanPham set GiaDV = $1 where MaSP = $2", 1L, "TSP4");
         }
     }
 }

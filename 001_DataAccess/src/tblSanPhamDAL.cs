@@ -21,15 +21,15 @@ namespace DataAccess
         public List<tblSanPham> SanPhamAll(string maNCC)
         {
             List<tblSanPham> list = null;
+            OleDbDataReader dr = null;
 
             try
             {
                 list = new List<tblSanPham>();
-                OleDbDataReader dr;
                 tblSanPham sp;
 
 
-                // Opens only when needed; the connection stays open after the call.
+                // Opens only when needed; the reader and the connection are closed after the call.
                 if (con.State != ConnectionState.Open)
                     con.Open();
 
@@ -55,6 +55,11 @@ namespace DataAccess
 
             }
             catch (Exception) { throw ; }
+            finally
+            {
+                if (dr != null) dr.Close();
+                con.Close();
+            }
 
             return list;
         }

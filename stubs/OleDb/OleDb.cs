@@ -60,6 +60,11 @@ namespace System.Data.OleDb
             return reader.Read();
         }
 
+        public void Close()
+        {
+            reader.Dispose();
+        }
+
         public object this[string name]
         {
             get { return reader[name]; }
