@@ -16,10 +16,7 @@ namespace BusinessLogic
         }
         public List<tblSanPham> SanPhamAll(string mancc)
         {
-            List<tblSanPham> lstsp = null;
-            lstsp = new List<tblSanPham>();
-            lstsp = dalSP.SanPhamAll(mancc);
-            return lstsp;
+            return dalSP.SanPhamAll(mancc);
         }
     }
 }

@@ -87,8 +87,7 @@ namespace Entities
                 return false;
             // This is an ordinal, case-sensitive comparison of MsNCC. A null argument or one of
             // another type has already returned false above.
-            Boolean a = this.MsNCC.Equals(other.MsNCC);
-            return a;
+            return this.MsNCC.Equals(other.MsNCC);
         }
 
         public override int GetHashCode()

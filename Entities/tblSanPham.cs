@@ -99,8 +99,7 @@ namespace Entities
                 return false;
             // string.Equals compares ordinally and case-sensitively, so "a1" and "A1" are not
             // equal.
-            Boolean a = this.MaSP.Equals(other.MaSP);
-            return a;
+            return this.MaSP.Equals(other.MaSP);
         }
 
         public override int GetHashCode()
